@@ -57,6 +57,12 @@ namespace TremulousMapDownloader.Properties {
             }
         }
         
+        internal static string Form1_AlreadyExists {
+            get {
+                return ResourceManager.GetString("Form1_AlreadyExists", resourceCulture);
+            }
+        }
+        
         internal static string Form1_ConflictsFinder {
             get {
                 return ResourceManager.GetString("Form1_ConflictsFinder", resourceCulture);
@@ -69,9 +75,21 @@ namespace TremulousMapDownloader.Properties {
             }
         }
         
+        internal static string Form1_Done {
+            get {
+                return ResourceManager.GetString("Form1_Done", resourceCulture);
+            }
+        }
+        
         internal static string Form1_NoConflictsFound {
             get {
                 return ResourceManager.GetString("Form1_NoConflictsFound", resourceCulture);
+            }
+        }
+        
+        internal static string Form1_Progress {
+            get {
+                return ResourceManager.GetString("Form1_Progress", resourceCulture);
             }
         }
         
