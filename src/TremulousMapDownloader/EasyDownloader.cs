@@ -60,7 +60,7 @@ namespace TremulousMapDownloader
 
 			// Setting the range requires a prepared handle, otherwise PrepareDownload would
 			// replace it and drop the range.
-			m_easy.SetOpt(CURLoption.CURLOPT_RANGE, getMyRange(begin, len + begin));
+			m_easy.SetOpt(CURLoption.CURLOPT_RANGE, getMyRange(begin, len + begin - 1));
 
 			DownloadBeginByte = begin;
 			DownloadByteCount = len;
@@ -81,9 +81,10 @@ namespace TremulousMapDownloader
 
 			/* Finalize */
 			m_easy.Cleanup();
-			// Cleanup invalidates the handle; clearing the flag makes the next call build a fresh
-			// one.
+			// Cleanup invalidates the handle; clearing the flags makes the next call build a fresh
+			// one and lets it run after a cancelled download.
 			m_prepared = false;
+			m_cancelPending = false;
 
 			// Raised before returning, so handlers run on the downloading thread.
 			if (DownloadFinished != null)
@@ -114,7 +115,10 @@ namespace TremulousMapDownloader
 				m_easy.SetOpt (CURLoption.CURLOPT_CONNECTTIMEOUT, 2);
 
 				if (UpdateDownloadSize)
+				{
+					m_easy.SetOpt (CURLoption.CURLOPT_NOPROGRESS, false);
 					m_easy.SetOpt (CURLoption.CURLOPT_PROGRESSFUNCTION, new Easy.ProgressFunction (progressCallback));
+				}
 
 				m_prepared = true;
 				// The count restarts at every preparation; TotalSize is kept unless size tracking
@@ -165,9 +169,9 @@ namespace TremulousMapDownloader
 		{
 			String tmpStr;
 			tmpStr = begin.ToString (CultureInfo.InvariantCulture) + "-";
-			// An end not above begin leaves the range open: (100, 100) gives "100-", (0, 500)
-			// gives "0-500".
-			if (end > begin)
+			// The end is inclusive, and an end below begin leaves the range open: (100, 99) gives
+			// "100-", (0, 499) gives "0-499".
+			if (end >= begin)
 				tmpStr += end.ToString (CultureInfo.InvariantCulture);
 			return tmpStr;
 		}

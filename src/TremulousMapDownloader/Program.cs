@@ -58,9 +58,8 @@ namespace TremulousMapDownloader
             string[] dirs = Directory.GetDirectories(path);
             foreach (string pdir in dirs)
             {
-               // Only the last four characters are compared, case-insensitively, so any subfolder
-               // whose name ends in "base" is taken.
-               string dir = pdir.Substring(pdir.Length - 4, 4).ToLower(CultureInfo.CurrentCulture);
+               // The subfolder's whole name is compared, case-insensitively.
+               string dir = Path.GetFileName(pdir).ToLower(CultureInfo.CurrentCulture);
 
                if (dir == "base")
                {
@@ -272,10 +271,10 @@ namespace TremulousMapDownloader
             // compare it with file in other instance
             foreach (string file2 in other.files)
             {
-               // A shared name counts only if it matches a pattern in ConflictDetectionIgnoreList.
-               // An empty list reports nothing.
+               // A shared name counts unless it matches a pattern in ConflictDetectionIgnoreList.
+               // An empty list reports every shared name.
                if (file == file2 &&
-                   ConflictFilenameCheck(file))
+                   !ConflictFilenameCheck(file))
                {
                   confs.Add(new PK3Conflict(this, other, file));
                }
@@ -351,11 +350,13 @@ namespace TremulousMapDownloader
                PK3File pk3file = new PK3File(pk);
 
                // Open the pk3 as a zip file
-               ZipFile zip = ZipFile.Read(Program.GetPK3Path(pk3file.Name));
-               // iterate thru entries
-               foreach (ZipEntry e in zip)
+               using (ZipFile zip = ZipFile.Read(Program.GetPK3Path(pk3file.Name)))
                {
-                  pk3file.AddFile(e.FileName);
+                  // iterate thru entries
+                  foreach (ZipEntry e in zip)
+                  {
+                     pk3file.AddFile(e.FileName);
+                  }
                }
 
                // The archive is added only after every entry is read, so a half-read archive is

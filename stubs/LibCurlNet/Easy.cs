@@ -14,6 +14,7 @@ namespace SeasideResearch.LibCurlNet
 		CURLOPT_CONNECTTIMEOUT,
 		CURLOPT_PROGRESSFUNCTION,
 		CURLOPT_RANGE,
+		CURLOPT_NOPROGRESS,
 	}
 
 	public enum CURLcode
@@ -43,6 +44,7 @@ namespace SeasideResearch.LibCurlNet
 				case CURLoption.CURLOPT_CONNECTTIMEOUT: m_connectTimeout = (int) value; break;
 				case CURLoption.CURLOPT_PROGRESSFUNCTION: m_progress = (ProgressFunction) value; break;
 				case CURLoption.CURLOPT_RANGE: m_range = (string) value; break;
+				case CURLoption.CURLOPT_NOPROGRESS: m_noProgress = (bool) value; break;
 			}
 		}
 
@@ -74,7 +76,7 @@ namespace SeasideResearch.LibCurlNet
 					int read;
 					while ((read = stream.Read (buffer, 0, buffer.Length)) > 0)
 					{
-						if (m_progress != null && m_progress (null, total, now, 0, 0) != 0)
+						if (!m_noProgress && m_progress != null && m_progress (null, total, now, 0, 0) != 0)
 							return CURLcode.CURLE_ABORTED_BY_CALLBACK;
 
 						byte[] chunk = new byte[read];
@@ -110,6 +112,8 @@ namespace SeasideResearch.LibCurlNet
 
 		private string m_url, m_range;
 		private int m_connectTimeout;
+		// As in libcurl, the progress function runs only once CURLOPT_NOPROGRESS is set to false.
+		private bool m_noProgress = true;
 		private WriteFunction m_write;
 		private ProgressFunction m_progress;
 	}

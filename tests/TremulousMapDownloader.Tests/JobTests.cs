@@ -162,17 +162,20 @@ namespace TremulousMapDownloader.Tests
 		}
 
 		[Fact]
-		public void DownloadRangeFetchesFromBeginThroughBeginPlusLength()
+		public void DownloadRangeFetchesLengthBytesFromBegin()
 		{
 			using (MapServer server = new MapServer())
 			{
-				EasyDownloader downloader = new EasyDownloader(new Uri(server.Url + "map.pk3"), new MemoryStream());
-				downloader.SetDownloadRange(10, 20);
+				foreach (int length in new int[] { 1, 20 })
+				{
+					EasyDownloader downloader = new EasyDownloader(new Uri(server.Url + "map.pk3"), new MemoryStream());
+					downloader.SetDownloadRange(10, length);
 
-				Assert.True(downloader.Download());
-				byte[] expected = new byte[21];
-				Array.Copy(server.Map, 10, expected, 0, 21);
-				Assert.Equal(expected, ((MemoryStream)downloader.WriterStream).ToArray());
+					Assert.True(downloader.Download());
+					byte[] expected = new byte[length];
+					Array.Copy(server.Map, 10, expected, 0, length);
+					Assert.Equal(expected, ((MemoryStream)downloader.WriterStream).ToArray());
+				}
 			}
 		}
 
@@ -187,6 +190,8 @@ namespace TremulousMapDownloader.Tests
 
 			PK3Conflict conflict = Assert.Single(Form1.FindConflicts());
 			Assert.Equal("x.bsp: on a.pk3/maps and b.pk3/maps", conflict.ToString());
+			// The search leaves no archive open.
+			File.Open(first, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
 
 			Form1.ResolveConflict(conflict, ActionSelectedEnum.DeletePK0, name => false);
 			Assert.True(File.Exists(first));

@@ -51,7 +51,7 @@ namespace TremulousMapDownloader.Tests
 		}
 
 		[Fact]
-		public void IntersectFilesReportsSharedPathsOnceWhereTheNameMatchesTheList()
+		public void IntersectFilesReportsSharedPathsOnceUnlessTheListIgnoresTheName()
 		{
 			PK3File a = new PK3File("a.pk3"), b = new PK3File("b.pk3");
 			foreach (string file in new string[] { "maps/x.bsp", "maps/x.bsp", "maps/readme.txt", "textures/t.jpg" })
@@ -62,7 +62,7 @@ namespace TremulousMapDownloader.Tests
 			StringCollection list = Settings.Default.ConflictDetectionIgnoreList;
 			try
 			{
-				Settings.Default.ConflictDetectionIgnoreList = new StringCollection { @"\.bsp$" };
+				Settings.Default.ConflictDetectionIgnoreList = new StringCollection { @"\.txt$" };
 				PK3Conflict conflict = Assert.Single(a.IntersectFiles(b));
 				Assert.Equal("x.bsp", conflict.File);
 				Assert.Same(a, conflict.First.TopParent);

@@ -81,6 +81,9 @@ namespace Raltavik.Controls
 		/// </summary>
 		public override bool Equals( Object obj )
 		{
+			if( !(obj is ItemInfo) )
+				return false;
+
 			ItemInfo iiOther = (ItemInfo) obj;
 
 			if( iiOther.Color == Color &&
