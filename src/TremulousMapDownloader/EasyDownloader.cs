@@ -60,7 +60,7 @@ namespace TremulousMapDownloader
 
 			// Setting the range requires a prepared handle, otherwise PrepareDownload would
 			// replace it and drop the range.
-			m_easy.SetOpt(CURLoption.CURLOPT_RANGE, getMyRange(begin, len + begin - 1));
+			m_easy.SetOpt(CURLoption.CURLOPT_RANGE, getRangeString(begin, len + begin - 1));
 
 			DownloadBeginByte = begin;
 			DownloadByteCount = len;
@@ -165,15 +165,14 @@ namespace TremulousMapDownloader
 			return 0;
 		}
 
-		static String getMyRange(Int32 begin, Int32 end)
+		static String getRangeString(Int32 begin, Int32 end)
 		{
-			String tmpStr;
-			tmpStr = begin.ToString (CultureInfo.InvariantCulture) + "-";
+			String range = begin.ToString (CultureInfo.InvariantCulture) + "-";
 			// The end is inclusive, and an end below begin leaves the range open: (100, 99) gives
 			// "100-", (0, 499) gives "0-499".
 			if (end >= begin)
-				tmpStr += end.ToString (CultureInfo.InvariantCulture);
-			return tmpStr;
+				range += end.ToString (CultureInfo.InvariantCulture);
+			return range;
 		}
 
 		public event EventHandler<DownloadFinishedEventArgs> DownloadFinished;
