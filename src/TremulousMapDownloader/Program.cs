@@ -55,8 +55,7 @@ namespace TremulousMapDownloader
             // throws here and falls to the catch below.
             string path = Settings.Default.TremulousPaths[Settings.Default.TremulousPath];
 
-            string[] dirs = Directory.GetDirectories(path);
-            foreach (string pdir in dirs)
+            foreach (string pdir in Directory.GetDirectories(path))
             {
                // The subfolder's whole name is compared, case-insensitively.
                string dir = Path.GetFileName(pdir).ToLower(CultureInfo.CurrentCulture);
@@ -68,8 +67,7 @@ namespace TremulousMapDownloader
                }
             }
             // With no such subfolder the file goes in the root of the chosen path.
-            path = path + @"\" + pk3name;
-            return path;
+            return path + @"\" + pk3name;
          }
          catch
          {
