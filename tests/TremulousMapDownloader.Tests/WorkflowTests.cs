@@ -114,7 +114,7 @@ namespace TremulousMapDownloader.Tests
 		}
 	}
 
-	public class JobTests
+	public class WorkflowTests
 	{
 		[Fact]
 		public void MainWindowStartsWithNoTremulousFolderSet()
